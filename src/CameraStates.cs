@@ -1,0 +1,5 @@
+public enum CameraStates {
+    intro,
+    gameplay,
+    gameEnd
+}
