@@ -31,7 +31,6 @@ public class MainMenu : MonoBehaviour {
 	public void OnButtunClick(string ButtonName){
 		switch (ButtonName) {
 		case "Play":
-                SoundController.Static.PlayClickSound();
                 MainMenuParent.SetActive(false);
                 currentequpmentmenu.SetActive(true);
                 SoundController.Static.PlayClickSound();

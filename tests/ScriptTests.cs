@@ -29,7 +29,7 @@ public class ScriptTests {
     }
 
     [Theory]
-    [InlineData("MainMenu OnButtunClick Play", "play click|MainMenuParent hidden|currentequpmentmenu shown|play click")]
+    [InlineData("MainMenu OnButtunClick Play", "MainMenuParent hidden|currentequpmentmenu shown|play click")]
     [InlineData("MainMenu playbtn", "MainMenuParent hidden|play click")]
     [InlineData("MainMenu OnButtunClick Store", "StoreMunuParent shown|MainMenuParent hidden|play click")]
     [InlineData("MainMenu OnButtunClick More", "open http://play.google.com/store/apps/details?id=com.example.game|play click")]
